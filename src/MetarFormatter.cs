@@ -1,0 +1,25 @@
+namespace CALVITRO.WMOCodes.Formatters.InfoFormatter
+{
+    using CALVITRO.WMOCodes.Codes;
+
+    /// <summary>
+    /// Metar formatter
+    /// </summary>
+    public class MetarFormatter : IMetarFormatter
+    {
+        /// <summary>
+        /// generate string
+        /// </summary>
+        /// <param name="metar">metar</param>
+        /// <returns>info string</returns>
+        public string ToString(Metar metar)
+        {
+            // Formatter.ToString returns a builder-like object, not a string; the shared routine
+            // does the actual METAR formatting.
+            var sb = Formatter.ToString(metar);
+
+            // Convert to string here so callers receive plain text.
+            return sb.ToString();
+        }
+    }
+}
