@@ -1,6 +1,7 @@
 namespace CALVITRO.WMOCodes.Formatters.InfoFormatter
 {
     using CALVITRO.WMOCodes.Codes;
+    using CALVITRO.WMOCodes.Formatters.Definitions;
 
     /// <summary>
     /// Metar formatter
