@@ -12,8 +12,7 @@ namespace CALVITRO.WMOCodes.Formatters.InfoFormatter
         public string ToString(Taf taf)
         {
             // Output wording depends on Formatter; this class adds nothing to it.
-            var ret = Formatter.ToString(taf);
-            return ret;
+            return Formatter.ToString(taf);
         }
 
 
