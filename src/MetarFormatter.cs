@@ -15,12 +15,9 @@ namespace CALVITRO.WMOCodes.Formatters.InfoFormatter
         /// <returns>info string</returns>
         public string ToString(Metar metar)
         {
-            // Formatter.ToString returns a builder-like object, not a string; the shared routine
-            // does the actual METAR formatting.
-            var sb = Formatter.ToString(metar);
-
-            // Convert to string here so callers receive plain text.
-            return sb.ToString();
+            // Formatter.ToString returns a StringBuilder, not a string; the shared routine
+            // does the actual METAR formatting. Convert to string here so callers receive plain text.
+            return Formatter.ToString(metar).ToString();
         }
     }
 }
